@@ -11,7 +11,7 @@ namespace UnityEngine
 {
 	public static class Engine
 	{
-		public const float step = 0.02f;
+		public const float step = 0.005f;
 		public static string scene;
 		public static Action<AudioSource> soundStarted;
 
