@@ -81,7 +81,7 @@ public class Cycle : FSM<CycleState> {
 	{
 		_gm = GameManager.Instance();
 		GameStats stats = _gm.Stats;
-		StartGame(false);
+		StartGame(stats.AsMan);
 	}
 
 	public void StartGame(bool male)
@@ -229,6 +229,8 @@ public class Cycle : FSM<CycleState> {
 		_playerTurn = false;
 		_currentPlayerTurn = false;
 		
+		_activeStory.OnStateChanged -= OnInterviewChange;
+		_activeStory.OnOutput -= OnStoryOutput;
 		_activeStory.OnStateChanged += OnInterviewChange;
 		_activeStory.OnOutput += OnStoryOutput;
 		_activeStory.timesPlayed++;
@@ -503,11 +505,10 @@ public class Cycle : FSM<CycleState> {
 
 			if (action != ActionType.IDLE)
 			{
-				GameAction.GetResult(action, _interviewScoreFactor, ref personal, ref ideo);
+				_interviewScore += GameAction.GetResult(action, _interviewScoreFactor, ref personal, ref ideo);
 			}
 		}
 
-		_interviewScore += personal;
 		backScreen.RecordResults(0f, ideo, _jobLevel);
 		backScreen.PlayResults(null);
 	}
