@@ -18,7 +18,7 @@ public class GameTests
 		Assert.Contains("sound: Title music from 7.5 s", player.Last);
 		Assert.True(Regex.Matches(player.Last, "picture: (Briefcase|Tie|Coffee mug)").Count > 10);
 		PropManager props = UnityEngine.Object.FindObjectOfType<PropManager>();
-		Assert.Equal(1, props.props.Count(prop => prop.gameObject.activeSelf));
+		Assert.Equal(1, props.props.Count(prop => prop.gameObject.activeInHierarchy));
 	}
 
 	[Fact]
@@ -215,7 +215,7 @@ public class GameTests
 		Assert.Contains("Tip: Now go and get that job!", player.Type("click"));
 		player.Type("click");
 
-		Assert.False(UnityEngine.Object.FindObjectOfType<UIManager>().WtfManager.gameObject.activeSelf);
+		Assert.False(UnityEngine.Object.FindObjectOfType<UIManager>().WtfManager.gameObject.activeInHierarchy);
 	}
 
 	[Fact]
@@ -226,7 +226,7 @@ public class GameTests
 		Assert.Contains("Credits: Job Up", player.Press("Credits"));
 		player.Type("click");
 
-		Assert.False(UnityEngine.Object.FindObjectOfType<UIManager>().creditsManager.gameObject.activeSelf);
+		Assert.False(UnityEngine.Object.FindObjectOfType<UIManager>().creditsManager.gameObject.activeInHierarchy);
 	}
 
 	[Fact]

@@ -8,14 +8,9 @@ namespace UnityEngine
 {
 	public class Object
 	{
-		string _name;
 		internal bool destroyed;
 
-		public virtual string name
-		{
-			get { return _name; }
-			set { _name = value; }
-		}
+		public virtual string name { get; set; }
 
 		// As in Unity, a destroyed object compares equal to null.
 		public static bool operator ==(Object a, Object b)
@@ -74,11 +69,6 @@ namespace UnityEngine
 		}
 
 		public Transform transform { get; private set; }
-
-		public bool activeSelf
-		{
-			get { return _active; }
-		}
 
 		public bool activeInHierarchy
 		{
@@ -140,11 +130,6 @@ namespace UnityEngine
 		public T GetComponent<T>()
 		{
 			return gameObject.GetComponent<T>();
-		}
-
-		public T[] GetComponents<T>()
-		{
-			return gameObject.GetComponents<T>();
 		}
 
 		public T GetComponentInChildren<T>()

@@ -24,16 +24,10 @@ namespace UnityEngine
 	public static class Random
 	{
 		static System.Random _random = new System.Random();
-		static int _seed;
 
 		public static int seed
 		{
-			get { return _seed; }
-			set
-			{
-				_seed = value;
-				_random = new System.Random(value);
-			}
+			set { _random = new System.Random(value); }
 		}
 
 		// Both ends included, as in Unity.
@@ -100,11 +94,9 @@ namespace UnityEngine
 		public AudioClip clip;
 		public float time;
 
-		public bool isPlaying { get; private set; }
-
+		// Nothing is heard: the example prints the clip's name as it starts.
 		public void Play()
 		{
-			isPlaying = true;
 			if (Engine.soundStarted != null)
 			{
 				Engine.soundStarted(this);
@@ -113,7 +105,6 @@ namespace UnityEngine
 
 		public void Stop()
 		{
-			isPlaying = false;
 		}
 	}
 
