@@ -4,7 +4,6 @@ using UnityEngine.SceneManagement;
 public class GameSceneManager : MonoBehaviour
 {
 	// Keeps the manager object, and so GameManager's stats, across scene loads
-
 	void Awake ()
 	{
 		DontDestroyOnLoad (gameObject);
