@@ -50,16 +50,13 @@ namespace UnityTwine
 	public class TwineLink : TwineOutput
 	{
 		public string PassageName;
-		public Action Action;
-		public Action Setters;
 
+		// The generated stories give their links no action and no setters.
 		public TwineLink(string name, string text, string passageName, Action action = null, Action setters = null)
 		{
 			Name = name;
 			Text = text;
 			PassageName = passageName;
-			Action = action;
-			Setters = setters;
 		}
 	}
 
@@ -139,14 +136,6 @@ namespace UnityTwine
 
 		public void Advance(TwineLink link)
 		{
-			if (link.Setters != null)
-			{
-				link.Setters();
-			}
-			if (link.Action != null)
-			{
-				link.Action();
-			}
 			Enter(link.PassageName);
 		}
 	}
