@@ -149,6 +149,23 @@ public class GameTests
 	}
 
 	[Fact]
+	public void ABadInterviewAfterAGoodOneEndsBadly()
+	{
+		Player player = new Player(2);
+		player.Press("Play as Woman");
+		player.Press("Go Job Hunting");
+		player.Press("Try Paper Boy");
+		player.Interview(true);
+		player.Press("Get on with your Life");
+		player.Press("Go Job Hunting");
+		player.Press("Stay");
+
+		player.Interview(false);
+
+		Assert.True(UnityEngine.Object.FindObjectOfType<jobupconbad>().timesPlayed > 0);
+	}
+
+	[Fact]
 	public void ASecondInterviewShowsEachLineOnce()
 	{
 		Player player = new Player(1);
