@@ -306,7 +306,7 @@ public class Cycle : FSM<CycleState> {
 		_activeStory.Advance(_activeStory.Links[0]);
 	}
 
-	[StateEnterMethod("", 2)]
+	[StateEnterMethod("", (int)CycleState.CROSSROADS)]
 	public void EnterCrossroads() 
 	{
 		_playedStates[CycleState.CROSSROADS]++;
@@ -417,7 +417,7 @@ public class Cycle : FSM<CycleState> {
 		}
 	}
 
-	[StateEnterMethod("", 3)]
+	[StateEnterMethod("", (int)CycleState.INTERVIEW)]
 	public void EnterInterview() 
 	{
 		_playedStates[CycleState.INTERVIEW]++;

@@ -11,7 +11,7 @@ public static class GameAction
 		float wealthMod = 0f;
 		float mojoMod = 0f;
 		factor /= 100f;
-		if ((int)type >= 100) { //intents
+		if (type >= ActionType.LEVEL0) { //intents
 			switch (type) {
 			case ActionType.LEVEL0:
 				if (UnityEngine.Random.Range (0f, 1f) < 0.20f) {
