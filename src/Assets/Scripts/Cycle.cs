@@ -146,21 +146,21 @@ public class Cycle : FSM<CycleState> {
 		return backScreen;
 	}
 
-	private void PlayThought(string thoug)
+	private void PlayThought(string thought)
 	{
 		if (_currentPlayerTurn) {
-			backScreen.Think(thoug);
+			backScreen.Think(thought);
 		} else {
-			backScreen.SceneThink(thoug);
+			backScreen.SceneThink(thought);
 		}
 	}
 
-	private void PlayVoice(string voic)
+	private void PlayVoice(string voice)
 	{
 		if (_currentPlayerTurn) {
-			backScreen.Say(voic);
+			backScreen.Say(voice);
 		} else {
-			backScreen.SceneSay(voic);
+			backScreen.SceneSay(voice);
 		}
 	}
 
@@ -361,10 +361,10 @@ public class Cycle : FSM<CycleState> {
 	public void OnCrossSelected(int option)
 	{
 		ActionType action = _nextActions[option];
-		float personalScore = 0f;
-		float ideologyScore = 0f;
-		GameAction.GetResult(action, _scoreFactor, ref personalScore, ref ideologyScore);
-		backScreen.RecordResults(personalScore, ideologyScore, _jobLevel);
+		float wealth = 0f;
+		float mojo = 0f;
+		GameAction.GetResult(action, _scoreFactor, ref wealth, ref mojo);
+		backScreen.RecordResults(wealth, mojo, _jobLevel);
 
 		switch(action)
 		{
@@ -448,10 +448,10 @@ public class Cycle : FSM<CycleState> {
 	{
 		if (job == 0 && _jobLevel == 0) 
 		{
-			float personal = 0f;
-			float ideological = 0f;
-			GameAction.GetResult(ActionType.GO_ON, _scoreFactor, ref personal, ref ideological);
-			backScreen.RecordResults(personal, ideological, _jobLevel);
+			float wealth = 0f;
+			float mojo = 0f;
+			GameAction.GetResult(ActionType.GO_ON, _scoreFactor, ref wealth, ref mojo);
+			backScreen.RecordResults(wealth, mojo, _jobLevel);
 			backScreen.PlayResults(EnterCrossroads);
 		}
 		else
@@ -467,8 +467,8 @@ public class Cycle : FSM<CycleState> {
 	public void UpdateInterviewScore(string passageName)
 	{
 		TwinePassage passage = _activeStory.GetPassage(passageName);
-		float ideo = 0f;
-		float personal = 0f;
+		float mojo = 0f;
+		float wealth = 0f;
 
 		foreach (string tag in passage.Tags)
 		{
@@ -506,11 +506,11 @@ public class Cycle : FSM<CycleState> {
 
 			if (action != ActionType.IDLE)
 			{
-				_interviewScore += GameAction.GetResult(action, _interviewScoreFactor, ref personal, ref ideo);
+				_interviewScore += GameAction.GetResult(action, _interviewScoreFactor, ref wealth, ref mojo);
 			}
 		}
 
-		backScreen.RecordResults(0f, ideo, _jobLevel);
+		backScreen.RecordResults(0f, mojo, _jobLevel);
 		backScreen.PlayResults(null);
 	}
 
