@@ -73,7 +73,6 @@ public class Cycle : FSM<CycleState> {
 			}
 		}
 
-		_output += "                                                                                                    ";
 		_output = string.Empty;
 	}
 
@@ -269,7 +268,7 @@ public class Cycle : FSM<CycleState> {
 		List<TwineLink> links = _activeStory.Links;
 		List<string> buttonText = new List<string>(); 
 		_nextPassages.Clear();
-		string buttonOutput = "                                                                                          ";
+		string buttonOutput;
 
 		foreach (TwineLink link in links) 
 		{
