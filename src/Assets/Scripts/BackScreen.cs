@@ -67,26 +67,26 @@ public class BackScreen : MonoBehaviour
 
         GameStats stats = GameManager.Instance().Stats;
         
-        bool someModi = false;
+        bool changed = false;
 
         AudioSource aSource = GetComponent<AudioSource>();
 
         if (_deltaMojo < 0)
         {
             aSource.clip = audioMojoDown;
-            someModi = true;
+            changed = true;
         }
         else if (_deltaMojo > 0)
         {
             aSource.clip = audioMojoUp;
-            someModi = true;
+            changed = true;
         }
 
         CurrentAvatar.mojo += _deltaMojo;
         stats.mojo += _deltaMojo;
         GameManager.Instance().Stats = stats;
 
-        if (someModi)
+        if (changed)
         {
             aSource.Play();
             yield return new WaitForSeconds(2);
@@ -95,18 +95,18 @@ public class BackScreen : MonoBehaviour
         
         
         
-        someModi = false;
+        changed = false;
         
         
         if (_deltaWealth < 0)
         {
             aSource.clip = audioWealthDown;
-            someModi = true;
+            changed = true;
         }
         else if (_deltaWealth > 0)
         {
             aSource.clip = audioWealthUp;
-            someModi = true;
+            changed = true;
         }
             
         
@@ -130,7 +130,7 @@ public class BackScreen : MonoBehaviour
         }
         
         
-        if (someModi)
+        if (changed)
         {
             aSource.Play();
             yield return new WaitForSeconds(2);
