@@ -6,7 +6,7 @@ using UnityTwine;
 using Random = System.Random;
 
 public class jobupmg01 : TwineStory {
-    private static Dictionary<string, int> et; private static Dictionary<string, int> eu;
+    private static Dictionary<string, int> ALLVISITS; private static Dictionary<string, int> Visits;
 
     public override TwineVar this[string name] {
         get {

@@ -7,7 +7,7 @@ using UnityTwine;
 using Random = System.Random;
 
 public class jobupmg02 : TwineStory {
-    private static Dictionary<string, int> ev; private static Dictionary<string, int> ew;
+    private static Dictionary<string, int> ALLVISITS; private static Dictionary<string, int> Visits;
 
     public override TwineVar this[string name] {
         get {

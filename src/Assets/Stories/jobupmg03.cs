@@ -8,7 +8,7 @@ using UnityTwine;
 public class jobupmg03 : TwineStory
 {
 
-	static Dictionary<string,int> ex, ey;
+	static Dictionary<string,int> ALLVISITS, Visits;
 
 	public jobupmg03() {
 	}
