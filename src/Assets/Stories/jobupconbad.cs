@@ -104,7 +104,7 @@ public class jobupconbad : TwineStory {
         // Contains visible text.
         yield return new TwineText("The interviewer ");
         
-        yield return new TwineText((string)either(
+        yield return new TwineText(either(
             "sits there for a moment glaring at you in silence",
             "snaps a pencil in his hands - his enmity is palpable",
             "points to the door, his expression that of a pained grimace",
@@ -118,7 +118,7 @@ public class jobupconbad : TwineStory {
         
         yield return new TwineText("\"");
         
-        yield return new TwineText((string)either(
+        yield return new TwineText(either(
             "Get out. Of my office. Don't come back!",
             "Enough. I believe you know the way out.",
             "You are just wasting my time. Out.",
@@ -338,7 +338,7 @@ public class jobupconbad : TwineStory {
         // Contains visible text.
         yield return new TwineText("He watches you go. ");
         
-        yield return new TwineText((string)either(
+        yield return new TwineText(either(
             "He gets back to his paperwork",
             "His features relax",
             "your resume is busy giving the shredder indigestion"
@@ -346,7 +346,7 @@ public class jobupconbad : TwineStory {
         
         yield return new TwineText(" and ");
         
-        yield return new TwineText((string)either(
+        yield return new TwineText(either(
             "he swears to himself loudly",
             "he leans back in his chair",
             "he calls his secretary to bring up a replacement rubber stress ball"
@@ -358,7 +358,7 @@ public class jobupconbad : TwineStory {
         yield return new TwineText("");
         yield return new TwineText("\"");
         
-        yield return new TwineText((string)either(
+        yield return new TwineText(either(
             "Jackass...",
             "Damn Idiot...",
             "Damn stoner...",

@@ -104,7 +104,7 @@ public class jobupcongood : TwineStory {
         // Contains visible text.
         yield return new TwineText("The interviewer ");
         
-        yield return new TwineText((string)either(
+        yield return new TwineText(either(
             "stands up and leans over the desk, extending his hand with a smile",
             "strums his fingers upon the table decisively",
             "waves you off with a casual gesture",
@@ -117,7 +117,7 @@ public class jobupcongood : TwineStory {
         yield return new TwineText("");
         yield return new TwineText("\"Thank you for your time. ");
         
-        yield return new TwineText((string)either(
+        yield return new TwineText(either(
             "We will be in touch!",
             "You will hear from us, eventually.",
             "It was nice having this chat with you."
@@ -336,7 +336,7 @@ public class jobupcongood : TwineStory {
         // Contains visible text.
         yield return new TwineText("He watches you go. ");
         
-        yield return new TwineText((string)either(
+        yield return new TwineText(either(
             "He gets back to his paperwork",
             "The smile fades from his lips",
             "More jotting on your resume occurs"
@@ -344,7 +344,7 @@ public class jobupcongood : TwineStory {
         
         yield return new TwineText(" and ");
         
-        yield return new TwineText((string)either(
+        yield return new TwineText(either(
             "he takes a deep breath",
             "he leans back in his chair",
             "he returns to squeezing his rubber stress ball"
@@ -355,7 +355,7 @@ public class jobupcongood : TwineStory {
         // Ends with an empty line.
         yield return new TwineText("");
         
-        yield return new TwineText((string)either(
+        yield return new TwineText(either(
             "Not bad...",
             "Oh-kay...",
             "Right then...",

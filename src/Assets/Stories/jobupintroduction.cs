@@ -104,7 +104,7 @@ public class jobupintroduction : TwineStory {
         // Contains visible text.
         yield return new TwineText("The man who ");
         
-        yield return new TwineText((string)either(
+        yield return new TwineText(either(
             "sits leisurely behind the desk",
             "glares from across the table",
             "waves you in with a casual gesture",
@@ -118,7 +118,7 @@ public class jobupintroduction : TwineStory {
         
         yield return new TwineText("\"So, ");
         
-        yield return new TwineText((string)either(
+        yield return new TwineText(either(
             "take a seat!",
             "you've finally arrived.",
             "you are here for the interview."
@@ -336,7 +336,7 @@ public class jobupintroduction : TwineStory {
         // Contains visible text.
         yield return new TwineText("He ");
         
-        yield return new TwineText((string)either(
+        yield return new TwineText(either(
             "briefly forces a smile",
             "clears his throat",
             "eyes you expectantly"
@@ -344,7 +344,7 @@ public class jobupintroduction : TwineStory {
         
         yield return new TwineText(" and ");
         
-        yield return new TwineText((string)either(
+        yield return new TwineText(either(
             "taps his pen upon the table",
             "leans back in his chair",
             "squeezes a rubber stress ball"

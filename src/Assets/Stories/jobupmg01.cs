@@ -86,15 +86,15 @@ public class jobupmg01 : TwineStory {
     private IEnumerable<TwineOutput> passageExecute_3() {
         yield return(new TwineText("The phone rings. "));
         yield return(new TwineText(either(
-            (TwineVar)("With a glance toward you he picks up the receiver."), 
-            (TwineVar)("It did not ring a second time."), 
-            (TwineVar)("The clanging tone was quickly cut off as he answered."), 
-            (TwineVar)("Shushing you mid-sentence, he picks up the receiver."))));
+            "With a glance toward you he picks up the receiver.", 
+            "It did not ring a second time.", 
+            "The clanging tone was quickly cut off as he answered.", 
+            "Shushing you mid-sentence, he picks up the receiver.")));
         yield return(new TwineText(" The conversation "));
         yield return(new TwineText(either(
-            (TwineVar)("goes on for an eternity as he engages in small talk with a who you presume to be his mother."), 
-            (TwineVar)("quickly turns into heated argument as he hurls abuse down the line, oblivious to your presence."), 
-            (TwineVar)("is brief, probably with his secretary, but now he is on the phone again."))));
+            "goes on for an eternity as he engages in small talk with a who you presume to be his mother.", 
+            "quickly turns into heated argument as he hurls abuse down the line, oblivious to your presence.", 
+            "is brief, probably with his secretary, but now he is on the phone again.")));
         yield return(new TwineText(string.Empty));
         yield return(new TwineLink(
             "ha05a01", 
@@ -214,14 +214,14 @@ public class jobupmg01 : TwineStory {
     private IEnumerable<TwineOutput> passageExecute_9() {
         yield return(new TwineText("He hangs up and "));
         yield return(new TwineText(either(
-            (TwineVar)("spaces out for a moment"), 
-            (TwineVar)("forces a smile"), 
-            (TwineVar)("eyes you briefly"))));
+            "spaces out for a moment", 
+            "forces a smile", 
+            "eyes you briefly")));
         yield return(new TwineText(" and "));
         yield return(new TwineText(either(
-            (TwineVar)("prods your resume."), 
-            (TwineVar)("leans back in his chair casually."), 
-            (TwineVar)("looks less than enthused to continue."))));
+            "prods your resume.", 
+            "leans back in his chair casually.", 
+            "looks less than enthused to continue.")));
         yield return(new TwineText(string.Empty));
         yield return(new TwineText("\"Where were we...?\""));
         yield break;
@@ -237,14 +237,14 @@ public class jobupmg01 : TwineStory {
     private IEnumerable<TwineOutput> passageExecute_10() {
         yield return(new TwineText("He "));
         yield return(new TwineText(either(
-            (TwineVar)("regards you with obvious contempt"), 
-            (TwineVar)("shushes you forcefully"), 
-            (TwineVar)("pretends to ignore you"))));
+            "regards you with obvious contempt", 
+            "shushes you forcefully", 
+            "pretends to ignore you")));
         yield return(new TwineText(" and "));
         yield return(new TwineText(either(
-            (TwineVar)("waves his free hand around frenetically."), 
-            (TwineVar)("slaps the table sharply."), 
-            (TwineVar)("looks like he is about to birth a pineapple."))));
+            "waves his free hand around frenetically.", 
+            "slaps the table sharply.", 
+            "looks like he is about to birth a pineapple.")));
         yield return(new TwineText(string.Empty));
         yield return(new TwineText("\"This is important...\""));
         yield break;

@@ -88,10 +88,10 @@ public class jobupmg02 : TwineStory {
     private IEnumerable<TwineOutput> passageExecute_3() {
         yield return(new TwineText("The interviewer looks up from "));
         yield return(new TwineText(either(
-            (TwineVar)("the comic book that he didn't quite manage to hide."), 
-            (TwineVar)("his desk and eyes you some more."), 
-            (TwineVar)("his fingertips that he has shown an uncanny fascination for."), 
-            (TwineVar)("your resume, and cocks his head to one side."))));
+            "the comic book that he didn't quite manage to hide.", 
+            "his desk and eyes you some more.", 
+            "his fingertips that he has shown an uncanny fascination for.", 
+            "your resume, and cocks his head to one side.")));
         yield return(new TwineText(string.Empty));
         yield return(new TwineText("\"Where can you see yourself in five years time?\""));
         yield return(new TwineText(string.Empty));
@@ -145,14 +145,14 @@ public class jobupmg02 : TwineStory {
     private IEnumerable<TwineOutput> passageExecute_5() {
         yield return(new TwineText("\"Well what I really want to be is "));
         yield return(new TwineText(either(
-            (TwineVar)("a ballerina"), 
-            (TwineVar)("a musician"), 
-            (TwineVar)("a game designer"), 
-            (TwineVar)("a time traveller"), 
-            (TwineVar)("a famous actor"), 
-            (TwineVar)("a rockstar"), 
-            (TwineVar)("a bikini designer"), 
-            (TwineVar)("myself! I'm awesome"))));
+            "a ballerina", 
+            "a musician", 
+            "a game designer", 
+            "a time traveller", 
+            "a famous actor", 
+            "a rockstar", 
+            "a bikini designer", 
+            "myself! I'm awesome")));
         yield return(new TwineText("."));
         yield return(new TwineText(string.Empty));
         yield return(new TwineLink(
@@ -223,14 +223,14 @@ public class jobupmg02 : TwineStory {
     private IEnumerable<TwineOutput> passageExecute_9() {
         yield return(new TwineText("The man across the table from you "));
         yield return(new TwineText(either(
-            (TwineVar)("smiles wryly"), 
-            (TwineVar)("jots more notes with a raised eyebrow"), 
-            (TwineVar)("takes another close look at you"))));
+            "smiles wryly", 
+            "jots more notes with a raised eyebrow", 
+            "takes another close look at you")));
         yield return(new TwineText(" and "));
         yield return(new TwineText(either(
-            (TwineVar)("gives you a thumbs-up sign"), 
-            (TwineVar)("looks thoughtful"), 
-            (TwineVar)("seems more eager to continue"))));
+            "gives you a thumbs-up sign", 
+            "looks thoughtful", 
+            "seems more eager to continue")));
         yield return(new TwineText(".\"Thank you for sharing\"."));
         yield break;
     }
@@ -245,14 +245,14 @@ public class jobupmg02 : TwineStory {
     private IEnumerable<TwineOutput> passageExecute_10() {
         yield return(new TwineText("The man "));
         yield return(new TwineText(either(
-            (TwineVar)("looks like he is about to slap you"), 
-            (TwineVar)("thinks better of pressing you for more details"), 
-            (TwineVar)("appears to be physically sick"))));
+            "looks like he is about to slap you", 
+            "thinks better of pressing you for more details", 
+            "appears to be physically sick")));
         yield return(new TwineText(" and "));
         yield return(new TwineText(either(
-            (TwineVar)("drags his palm down his face."), 
-            (TwineVar)("the strumming of his fingers upon the table increases"), 
-            (TwineVar)("seems at a loss as how to proceed"))));
+            "drags his palm down his face.", 
+            "the strumming of his fingers upon the table increases", 
+            "seems at a loss as how to proceed")));
         yield return(new TwineText(string.Empty));
         yield return(new TwineText("\"You clearly don't want to be here...\""));
         yield break;
@@ -268,16 +268,16 @@ public class jobupmg02 : TwineStory {
     private IEnumerable<TwineOutput> passageExecute_11() {
         yield return(new TwineText("The man across the table from you "));
         yield return(new TwineText(either(
-            (TwineVar)("raises an eyebrow"), 
-            (TwineVar)("shifts uncomfortably"), 
-            (TwineVar)("stares at you"))));
+            "raises an eyebrow", 
+            "shifts uncomfortably", 
+            "stares at you")));
         yield return(new TwineText(". "));
         yield return(new TwineText(string.Empty));
         yield return(new TwineText("\""));
         yield return(new TwineText(either(
-            (TwineVar)("Yes... well... thank you for sharing."), 
-            (TwineVar)("Thats... ambitious..."), 
-            (TwineVar)("You're delusional if you think you're getting my spot!"))));
+            "Yes... well... thank you for sharing.", 
+            "Thats... ambitious...", 
+            "You're delusional if you think you're getting my spot!")));
         yield return(new TwineText("\""));
         yield break;
     }
