@@ -38,12 +38,12 @@ public class BackScreen : MonoBehaviour
     }
 
     /// <summary>
-    /// Let this camera play the stats for these how the player has done.
+    /// Let this screen play the stats for how the player has done.
     /// Call PlayResults() when you actually want to show them.
     /// </summary>
-    /// <param name="deltaWealth">Change in wealth deltaWealth</param>
-    /// <param name="deltaMojo">Change in mojo deltaMojo</param>
-	/// <param name="jobLevel">Job level jobLevel</param>
+    /// <param name="deltaWealth">Change in wealth</param>
+    /// <param name="deltaMojo">Change in mojo</param>
+	/// <param name="jobLevel">Job level</param>
 	public void RecordResults(float deltaWealth,float deltaMojo,int jobLevel)
     {
         _deltaWealth = deltaWealth;
