@@ -149,20 +149,24 @@ public class GameTests
 	}
 
 	[Fact]
-	public void ABadInterviewAfterAGoodOneEndsBadly()
+	public void AnsweringWellForTheHighestJobsWinsTheGame()
 	{
-		Player player = new Player(2);
+		Player player = new Player(5);
 		player.Press("Play as Woman");
-		player.Press("Go Job Hunting");
-		player.Press("Try Paper Boy");
-		player.Interview(true);
-		player.Press("Get on with your Life");
-		player.Press("Go Job Hunting");
-		player.Press("Stay");
+		string played = string.Empty;
 
-		player.Interview(false);
+		for (int interview = 0; interview < 30 && !played.Contains("== Win =="); interview++)
+		{
+			player.Press("Go Job Hunting");
+			player.Type(Regex.Matches(player.Last, @"\[(\d+)\]").Last().Groups[1].Value);
+			played = player.Interview(true);
+			if (player.Offers("Get on with your Life"))
+			{
+				player.Press("Get on with your Life");
+			}
+		}
 
-		Assert.True(UnityEngine.Object.FindObjectOfType<jobupconbad>().timesPlayed > 0);
+		Assert.Contains("== Win ==", played);
 	}
 
 	[Fact]

@@ -456,7 +456,6 @@ public class Cycle : FSM<CycleState> {
 		else
 		{
 			_jobDelta = job;
-			_interviewScore = 0f;
 			_interviewScoreFactor = 1f + _gm.jobLevels[_jobLevel + job].stakes / 100f;
 			GetRandomScreen(CycleState.INTERVIEW).Show();
 			BeginStory(interviewHandshake);
